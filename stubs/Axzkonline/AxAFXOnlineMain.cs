@@ -30,9 +30,12 @@ namespace Axzkonline
 
 		public string GetRegFingerTemplate(int finger)
 		{
-			string file = _reader == null ? null : Path.Combine(_reader, finger + ".tpl");
+			if (_reader == null)
+				return "";
 
-			return file != null && File.Exists(file) ? File.ReadAllText(file).Trim() : "";
+			string file = Path.Combine(_reader, finger + ".tpl");
+
+			return File.Exists(file) ? File.ReadAllText(file).Trim() : "";
 		}
 	}
 }
